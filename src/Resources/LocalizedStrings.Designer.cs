@@ -84,7 +84,7 @@ namespace NationalInstruments.MMWave.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to PXIe-3630.
+        ///   Looks up a localized string similar to PXIe-7902R.
         /// </summary>
         internal static string MMWaveCatalogConstants_PXIe7902R_DisplayName {
             get {
