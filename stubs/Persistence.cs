@@ -99,5 +99,11 @@ namespace NationalInstruments.DynamicProperties
             int Part(int index) => int.Parse(match.Groups[index].Value);
             return new Version(Part(1), Part(2), Part(3), Phases.IndexOf(match.Groups[4].Value[0]) * 100000 + Part(5));
         }
+
+        /// <summary>
+        /// Writes a version that <see cref="Parse"/> made back as its string, such as "4.8.0f0".
+        /// </summary>
+        public static string ToVersionString(this Version version) =>
+            $"{version.Major}.{version.Minor}.{version.Build}{Phases[version.Revision / 100000]}{version.Revision % 100000}";
     }
 }
