@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Xml.Linq;
+using NationalInstruments.SourceModel;
 using Xunit;
 
 namespace NationalInstruments.MMWave.Tests
@@ -27,6 +29,17 @@ namespace NationalInstruments.MMWave.Tests
                     "PXIe-7902R|Process.MMWaveFpgaModule|PXIe-7902R|DefaultAliasName=PXIe-7902R,ModelName=PXIe-7902R|1,1093,7832|PxiePeripheralConnectorCatalogItemx1|Windows",
                 },
                 entries.OrderBy(entry => entry));
+        }
+
+        [Fact]
+        public void EachCatalogItemIsNamedForItsEntryAndBuildsItOfTheKindThatItDeclares()
+        {
+            foreach (var entry in Plugin.CatalogEntries())
+            {
+                var type = entry.Item.GetType();
+                Assert.Equal(((XName)type.GetField("Name").GetValue(null)).LocalName, entry.Module.Name);
+                Assert.Equal((KindName)Plugin.DeclaredKind(entry.Item).GetField("Name").GetValue(null), entry.Module.Kind);
+            }
         }
     }
 }

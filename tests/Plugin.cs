@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.Linq;
+using System.Resources;
 using NationalInstruments.MMWave.SystemDesign.SystemModel;
 using NationalInstruments.SystemModel;
 
@@ -15,7 +17,13 @@ namespace NationalInstruments.MMWave.Tests
         /// The container over the plug-in's assembly.
         /// </summary>
         public static readonly CompositionContainer Container =
-            new CompositionContainer(new AssemblyCatalog(typeof(MMWaveSystemModelNamespaceSchema).Assembly));
+            new CompositionContainer(new AssemblyCatalog(typeof(MMWaveSystemModelNamespaceSchema).Assembly), isThreadSafe: true);
+
+        /// <summary>
+        /// The plug-in's LocalizedStrings resources, read by key as the host reads them.
+        /// </summary>
+        public static readonly ResourceManager Strings =
+            new ResourceManager("NationalInstruments.MMWave.Resources.LocalizedStrings", typeof(MMWaveSystemModelNamespaceSchema).Assembly);
 
         /// <summary>
         /// Every exported catalog item with its metadata and the module that it builds.
@@ -29,5 +37,11 @@ namespace NationalInstruments.MMWave.Tests
                 yield return (builder.Modules.Single(), export.Metadata, export.Value);
             }
         }
+
+        /// <summary>
+        /// The kind that a catalog item declares by its <see cref="ICatalogItemExport{TKind}"/>.
+        /// </summary>
+        public static Type DeclaredKind(ICatalogItemExport item) =>
+            item.GetType().GetInterfaces().Single(type => type.IsGenericType).GetGenericArguments()[0];
     }
 }
