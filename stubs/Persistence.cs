@@ -14,12 +14,9 @@ namespace NationalInstruments.SourceModel.Persistence
         /// <summary>
         /// Makes the schema of the given assembly.
         /// </summary>
-        protected NamespaceSchema(Assembly assembly) => Assembly = assembly;
-
-        /// <summary>
-        /// Gets the assembly that holds the schema.
-        /// </summary>
-        public Assembly Assembly { get; }
+        protected NamespaceSchema(Assembly assembly)
+        {
+        }
 
         /// <summary>
         /// Gets or sets the current version of the model data.
