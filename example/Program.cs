@@ -18,7 +18,7 @@ using NationalInstruments.SystemModel;
 namespace NationalInstruments.MMWave.Example
 {
     /// <summary>
-    /// Loads the plug-in as its host does and shows each job.
+    /// Loads the plug-in as its host does and shows what each export gives.
     /// </summary>
     public static class Program
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace NationalInstruments.MMWave.Tests
 {
     /// <summary>
-    /// Job 1: the hardware catalog.
+    /// Tests of the hardware catalog.
     /// </summary>
     public class CatalogTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace NationalInstruments.MMWave.Tests
 {
     /// <summary>
-    /// Job 2: the palette.
+    /// Tests of the palette.
     /// </summary>
     public class PaletteTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace NationalInstruments.MMWave.Tests
 {
     /// <summary>
-    /// Job 3, the services for the modules, and job 4, the saved model data.
+    /// Tests of the services for the modules and of the saved model data.
     /// </summary>
     public class ServiceAndSchemaTests
     {
